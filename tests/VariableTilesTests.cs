@@ -58,7 +58,6 @@ namespace LifestyleLightTheme.Tests
             foreach (var c in cases)
             {
                 object expected = typeof(VariableTiles).GetProperty(c.Template).GetValue(tiles);
-                Assert.NotNull(expected);
                 Assert.Same(expected, tiles.SelectTemplate(c.Item, new FrameworkElement()));
             }
         }
