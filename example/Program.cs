@@ -31,7 +31,7 @@ namespace LifestyleLightTheme.Example
                     default: item = arg; break;
                 }
                 DataTemplate template = tiles.SelectTemplate(item, new FrameworkElement());
-                var chosen = templates.FirstOrDefault(p => template != null && p.GetValue(tiles) == template);
+                var chosen = templates.FirstOrDefault(p => p.GetValue(tiles) == template);
                 Console.WriteLine(arg + " -> " + (chosen == null ? "base selector" : chosen.Name));
             }
         }
